@@ -8,6 +8,8 @@ public class gameControl : MonoBehaviour {
 	void Start () {
 		checkMode=PlayerPrefs.GetInt("Mode");
 		levelselect = PlayerPrefs.GetInt("Level");
+		firstthreelevelSound.frstthreelevelStatus = levelselect <= 3;
+		fourSixLevelSound.fourSixlevelStatus = levelselect >= 4;
 		for (int j = 0; j < LapsCarPath.Length; j++) {
 			
 			LapsCarPath [j].gameObject.SetActive (false);
