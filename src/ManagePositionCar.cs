@@ -78,12 +78,12 @@ public class ManagePositionCar : MonoBehaviour
 
         }
 
-        // Level 2 grid: Car1 first, Car3 second, player third.
+        // Level 2 grid: Car1 first, Car2 second, player third.
         if (levelselect == 2)
 
         {
             Car1Position[0].gameObject.SetActive(true);
-            Car3Position[1].gameObject.SetActive(true);
+            Car2Position[1].gameObject.SetActive(true);
             playerCarPosition[2].gameObject.SetActive(true);
         }
         // Level 3 and up share one four-car grid with the player last. Levels 4 to 6 need no block
@@ -119,6 +119,7 @@ public class ManagePositionCar : MonoBehaviour
                 Playerarray[playerCount] = playerCount;
                 if (Car1Count > playerCount)
                 {
+                    curentposition.text = "2";
                     Car1Position[0].gameObject.SetActive(true);
                     Car1Position[1].gameObject.SetActive(false);
                     playerCarPosition[1].gameObject.SetActive(true);
@@ -143,7 +144,7 @@ public class ManagePositionCar : MonoBehaviour
             {
 
                 Car1array[Car1Count] = Car1Count;
-                Car3array[Car3Count] = Car3Count;
+                Car2array[Car2Count] = Car2Count;
                 Playerarray[playerCount] = playerCount;
                 // Every block below lights one marker of a car and hides that car's other three,
                 // so each car shows exactly one place.
@@ -295,9 +296,9 @@ public class ManagePositionCar : MonoBehaviour
                         }
                         if (Car1Count < playerCount)
                         {
-                            Car1Position[2].gameObject.SetActive(true);
+                            Car1Position[1].gameObject.SetActive(true);
                             Car1Position[0].gameObject.SetActive(false);
-                            Car1Position[1].gameObject.SetActive(false);
+                            Car1Position[2].gameObject.SetActive(false);
                             Car1Position[3].gameObject.SetActive(false);
                         }
 
@@ -310,15 +311,15 @@ public class ManagePositionCar : MonoBehaviour
                     {
                         if (Car1Count > playerCount)
                         {
-                            Car1Position[2].gameObject.SetActive(true);
+                            Car1Position[1].gameObject.SetActive(true);
                             Car1Position[0].gameObject.SetActive(false);
-                            Car1Position[1].gameObject.SetActive(false);
+                            Car1Position[2].gameObject.SetActive(false);
                             Car1Position[3].gameObject.SetActive(false);
                         }
                         if (Car1Count < playerCount)
                         {
-                            Car1Position[3].gameObject.SetActive(true);
-                            Car1Position[2].gameObject.SetActive(false);
+                            Car1Position[2].gameObject.SetActive(true);
+                            Car1Position[3].gameObject.SetActive(false);
                             Car1Position[0].gameObject.SetActive(false);
                             Car1Position[1].gameObject.SetActive(false);
                         }
@@ -382,9 +383,9 @@ public class ManagePositionCar : MonoBehaviour
                         }
                         if (Car2Count < playerCount)
                         {
-                            Car2Position[2].gameObject.SetActive(true);
+                            Car2Position[1].gameObject.SetActive(true);
                             Car2Position[0].gameObject.SetActive(false);
-                            Car2Position[1].gameObject.SetActive(false);
+                            Car2Position[2].gameObject.SetActive(false);
                             Car2Position[3].gameObject.SetActive(false);
                         }
 
@@ -397,15 +398,15 @@ public class ManagePositionCar : MonoBehaviour
 
                         if (Car2Count > playerCount)
                         {
-                            Car2Position[2].gameObject.SetActive(true);
+                            Car2Position[1].gameObject.SetActive(true);
                             Car2Position[0].gameObject.SetActive(false);
-                            Car2Position[1].gameObject.SetActive(false);
+                            Car2Position[2].gameObject.SetActive(false);
                             Car2Position[3].gameObject.SetActive(false);
                         }
                         if (Car2Count < playerCount)
                         {
-                            Car2Position[3].gameObject.SetActive(true);
-                            Car2Position[2].gameObject.SetActive(false);
+                            Car2Position[2].gameObject.SetActive(true);
+                            Car2Position[3].gameObject.SetActive(false);
                             Car2Position[0].gameObject.SetActive(false);
                             Car2Position[1].gameObject.SetActive(false);
                         }
@@ -479,9 +480,9 @@ public class ManagePositionCar : MonoBehaviour
                         }
                         if (Car3Count < playerCount)
                         {
-                            Car3Position[2].gameObject.SetActive(true);
+                            Car3Position[1].gameObject.SetActive(true);
                             Car3Position[0].gameObject.SetActive(false);
-                            Car3Position[1].gameObject.SetActive(false);
+                            Car3Position[2].gameObject.SetActive(false);
                             Car3Position[3].gameObject.SetActive(false);
 
 
@@ -497,15 +498,15 @@ public class ManagePositionCar : MonoBehaviour
 
                         if (Car3Count > playerCount)
                         {
-                            Car3Position[2].gameObject.SetActive(true);
+                            Car3Position[1].gameObject.SetActive(true);
                             Car3Position[0].gameObject.SetActive(false);
-                            Car3Position[1].gameObject.SetActive(false);
+                            Car3Position[2].gameObject.SetActive(false);
                             Car3Position[3].gameObject.SetActive(false);
                         }
                         if (Car3Count < playerCount)
                         {
-                            Car3Position[3].gameObject.SetActive(true);
-                            Car3Position[2].gameObject.SetActive(false);
+                            Car3Position[2].gameObject.SetActive(true);
+                            Car3Position[3].gameObject.SetActive(false);
                             Car3Position[0].gameObject.SetActive(false);
                             Car3Position[1].gameObject.SetActive(false);
                         }
