@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -40,7 +41,7 @@ public class PositionTests
     }
 
     static string Expected(string[] order) => string.Join(" ", Cars.Select(car =>
-        car + ":" + (order.Contains(car) ? (System.Array.IndexOf(order, car) + 1).ToString() : "-")));
+        car + ":" + (order.Contains(car) ? (Array.IndexOf(order, car) + 1).ToString() : "-")));
 
     // Lets the cars cross the Position trigger until their counts stand in the given order.
     void Reach(string[] order)
@@ -48,7 +49,7 @@ public class PositionTests
         int top = counts.Max() + order.Length;
         for (int i = 0; i < order.Length; i++)
         {
-            int car = System.Array.IndexOf(Cars, order[i]);
+            int car = Array.IndexOf(Cars, order[i]);
             for (; counts[car] < top - i; counts[car]++)
                 EngineStandIn.Enter(trigger, colliders[car]);
         }
@@ -70,7 +71,7 @@ public class PositionTests
         {
             Reach(order);
             Assert.Equal(Expected(order), Places());
-            Assert.Equal((System.Array.IndexOf(order, "Player") + 1).ToString(), manager.curentposition.text);
+            Assert.Equal((Array.IndexOf(order, "Player") + 1).ToString(), manager.curentposition.text);
         }
     }
 }
