@@ -93,6 +93,7 @@ public class Loading : MonoBehaviour
     }
     public void Level2()
     {
+        ShowAds();
         PlayerPrefs.SetInt("Level", 2);
         SceneManager.LoadScene("AdLoading");
     }
